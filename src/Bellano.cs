@@ -1307,6 +1307,18 @@ namespace TorviLin
 
         private void btnSaveAttachment_Click(object sender, EventArgs e)
         {
+            try
+            {
+                DialogResult result = folderBrowserDialog2.ShowDialog();
+                if (result == DialogResult.Cancel)
+                    return;
+                MapiMessage mainMessage = MapiMessage.FromMailMessage(lstMail[dataGridView1.CurrentRow.Index]);
+                MapiAttachment myAttachment = mainMessage.Attachments[lstAttachment.SelectedIndex];
+                myAttachment.Save(Path.Combine(folderBrowserDialog2.SelectedPath, myAttachment.LongFileName));
+            }
+            catch
+            {
+            }
         }
 
         private void dataGridView1_CellEnter(object sender, DataGridViewCellEventArgs e)

@@ -1,0 +1,20 @@
+using Aspose.Email.Mail;
+using Aspose.Email.Outlook;
+
+namespace TorviLin
+{
+    /// <summary>Writes an .emlx file for every message of the selected folder and of its subfolders.</summary>
+    public class ConvertToEMLx : ConvertToEML
+    {
+        public ConvertToEMLx()
+        {
+            Text = "Export to EMLX";
+        }
+
+        protected override void WriteMessage(MapiMessage message, string FolderPath)
+        {
+            MailMessage mailMessage = MailMessageInterpretorFactory.Instance.GetIntepretor(message.MessageClass).Interpret(message);
+            mailMessage.Save(UniqueFileName(FolderPath, message.Subject, ".emlx"), MailSaveFormat.Emlx);
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TorviLin.Tests
+{
+    /// <summary>Reaches the forms' private members and answers the dialogs they open, as a user would.</summary>
+    static class Ui
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Get<T>(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Any);
+                if (field != null) return (T)field.GetValue(target);
+                PropertyInfo property = type.GetProperty(name, Any);
+                if (property != null) return (T)property.GetValue(target);
+            }
+            throw new MissingMemberException(name);
+        }
+
+        public static void Set(object target, string name, object value)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Any);
+                if (field != null) { field.SetValue(target, value); return; }
+                PropertyInfo property = type.GetProperty(name, Any);
+                if (property != null) { property.SetValue(target, value); return; }
+            }
+            throw new MissingMemberException(name);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                MethodInfo method = type.GetMethod(name, Any | BindingFlags.DeclaredOnly);
+                if (method != null) return method.Invoke(target, args);
+            }
+            throw new MissingMemberException(name);
+        }
+
+        public static string Sample => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.ost");
+
+        public static string NewFolder()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "torvilin-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        /// <summary>Pumps the UI thread until the condition holds.</summary>
+        public static void WaitFor(Func<bool> condition, int seconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Answers every message box with its first button, and every file or folder dialog with OK on the
+        /// path set in it beforehand, while the action runs; gives the texts of the message boxes.
+        /// </summary>
+        public static List<string> Answering(Action action)
+        {
+            List<string> texts = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
+            bool done = false;
+            new Thread(() =>
+            {
+                while (!done)
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !answered.Contains(f)).ToList())
+                    {
+                        Button ok = form.GetType().Name == "DialogForm" ? Buttons(form).FirstOrDefault(b => b.Text == "OK" || b.Text == "Open") : null;
+                        if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            lock (texts) texts.Add((string)form.GetType().GetField("msgbox_text", Any).GetValue(form));
+                            form.BeginInvoke(new Action(form.Close));
+                        }
+                        else if (ok != null)
+                            form.BeginInvoke(new Action(ok.PerformClick));
+                        else
+                            continue;
+                        answered.Add(form);
+                    }
+                    Thread.Sleep(50);
+                }
+            }) { IsBackground = true }.Start();
+            try { action(); }
+            finally { done = true; }
+            return texts;
+        }
+
+        static IEnumerable<Button> Buttons(Control control) =>
+            control.Controls.OfType<Button>().Concat(control.Controls.Cast<Control>().SelectMany(Buttons));
+    }
+}
