@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Aspose.Email.Outlook.Pst;
+using Xunit;
+
+namespace TorviLin.Tests
+{
+    public class ConvertToPSTTests
+    {
+        /// <summary>Runs the conversion as Convert to PST does, answering its message boxes.</summary>
+        static string[] Convert(string store, string output)
+        {
+            ConvertToPST form = new ConvertToPST();
+            form.PSTLocation = store;
+            form.Show();
+            Ui.Set(form, "OutputLocation", output);
+            Ui.Get<TextBox>(form, "txtLocation").Text = output;
+            return Ui.Answering(() =>
+            {
+                Ui.Call(form, "btnSave_Click", null, EventArgs.Empty);
+                Ui.WaitFor(() => Ui.Get<Thread>(form, "TH")?.IsAlive == false);
+            }).ToArray();
+        }
+
+        static string Folders(FolderInfo folder) =>
+            string.Join(",", folder.GetSubFolders().Select(f => f.DisplayName + "(" + f.ContentCount + ")" + (f.HasSubFolders ? "[" + Folders(f) + "]" : "")));
+
+        [Fact]
+        public void AnOstWithAnEmptyRootNameIsCopiedFolderByFolder()
+        {
+            string output = Path.Combine(Ui.NewFolder(), "out.pst");
+            Assert.Equal(new[] { "PST File Successfully saved." }, Convert(Ui.Sample, output));
+
+            PersonalStorage pst = PersonalStorage.FromFile(output);
+            Assert.Equal("Top of Personal Folders", pst.RootFolder.DisplayName);
+            Assert.Equal("Inbox(3)[Projects(1)],Sent Items(1),Contacts(2),Calendar(1),Tasks(1)", Folders(pst.RootFolder));
+            Assert.Equal("IPF.Appointment", pst.RootFolder.GetSubFolder("Calendar").ContainerClass);
+            FolderInfo inbox = pst.RootFolder.GetSubFolder("Inbox");
+            Assert.Equal("agenda.txt", pst.ExtractMessage(inbox.GetContents()[0]).Attachments.Single().LongFileName);
+            Assert.Equal("Northwind Ltd", ((Aspose.Email.Outlook.MapiContact)pst.ExtractMessage(pst.RootFolder.GetSubFolder("Contacts").GetContents()[0]).ToMapiMessageItem()).ProfessionalInfo.CompanyName);
+        }
+
+        [Fact]
+        public void AStoreWithARootNameIsSavedWhole()
+        {
+            string folder = Ui.NewFolder();
+            XDocument store = XDocument.Load(Ui.Sample);
+            store.Root.Element("Folder").SetAttributeValue("DisplayName", "Mailbox");
+            store.Save(Path.Combine(folder, "named.ost"));
+            string output = Path.Combine(folder, "out.pst");
+
+            Assert.Equal(new[] { "PST file succesfully created" }, Convert(Path.Combine(folder, "named.ost"), output));
+            PersonalStorage pst = PersonalStorage.FromFile(output);
+            Assert.Equal("Mailbox", pst.RootFolder.DisplayName);
+            Assert.Equal("Inbox(3)[Projects(1)],Sent Items(1),Contacts(2),Calendar(1),Tasks(1)", Folders(pst.RootFolder));
+        }
+
+        [Fact]
+        public void TheTrialRefusesAnOstOver100MB()
+        {
+            ConvertToPST form = new ConvertToPST();
+            form.PSTLocation = "error";
+            form.Show();
+            Assert.True(Ui.Get<Label>(form, "lblWarning").Visible);
+            Assert.False(Ui.Get<Button>(form, "btnSave").Enabled);
+            form.Close();
+        }
+
+        [Theory]
+        [InlineData(typeof(ConvertToPST))]
+        [InlineData(typeof(ConvertToEML))]
+        public void ConvertingAsksForALocation(Type formType)
+        {
+            Form form = (Form)Activator.CreateInstance(formType);
+            Ui.Set(form, "PSTLocation", Ui.Sample);
+            form.Show();
+            Assert.Equal(new[] { "Please enter location" }, Ui.Answering(() => Ui.Call(form, "btnSave_Click", null, EventArgs.Empty)));
+            Assert.Null(Ui.Get<Thread>(form, "TH"));
+            form.Close();
+        }
+    }
+}
