@@ -1380,6 +1380,8 @@ namespace TorviLin
 
         private void Bellano_Resize(object sender, EventArgs e)
         {
+            if (FormWidth == 0)
+                return;
             int NowSize = this.Width;
             if (NowSize == FormWidth)
             {

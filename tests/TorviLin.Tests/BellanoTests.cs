@@ -24,7 +24,7 @@ namespace TorviLin.Tests
         static void Loaded(Bellano bellano) => Ui.WaitFor(() => Ui.Get<Thread>(bellano, "MainThread")?.IsAlive == false);
 
         static TreeNode Node(Bellano bellano, string text) =>
-            Ui.Get<TreeView>(bellano, "treeViewLeftMenu").Nodes.Find("", true).Concat(All(Ui.Get<TreeView>(bellano, "treeViewLeftMenu").Nodes)).First(n => n.Text == text);
+            All(Ui.Get<TreeView>(bellano, "treeViewLeftMenu").Nodes).First(n => n.Text == text);
 
         static System.Collections.Generic.IEnumerable<TreeNode> All(TreeNodeCollection nodes) =>
             nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
@@ -42,6 +42,7 @@ namespace TorviLin.Tests
             Bellano bellano = new Bellano();
             bellano.Show();
             Assert.Equal("Folder List", Ui.Get<TreeView>(bellano, "treeViewLeftMenu").Nodes[0].Text);
+            Assert.InRange(Ui.Get<GroupBox>(bellano, "grpExportOptions").Right, 0, bellano.ClientSize.Width);
 
             bellano = Open(Ui.Sample);
             TreeNode top = Ui.Get<TreeView>(bellano, "treeViewLeftMenu").Nodes[0];
