@@ -168,8 +168,12 @@ namespace TorviLin
         /// <summary>Writes one message into the directory of its folder.</summary>
         protected virtual void WriteMessage(MapiMessage message, string FolderPath)
         {
-            MailMessage mailMessage = MailMessageInterpretorFactory.Instance.GetIntepretor(message.MessageClass).Interpret(message);
-            mailMessage.Save(UniqueFileName(FolderPath, message.Subject, ".eml"), MailSaveFormat.Eml);
+            Interpret(message).Save(UniqueFileName(FolderPath, message.Subject, ".eml"), MailSaveFormat.Eml);
+        }
+
+        protected static MailMessage Interpret(MapiMessage message)
+        {
+            return MailMessageInterpretorFactory.Instance.GetIntepretor(message.MessageClass).Interpret(message);
         }
 
         protected static string ValidFileName(string name)

@@ -13,8 +13,7 @@ namespace TorviLin
 
         protected override void WriteMessage(MapiMessage message, string FolderPath)
         {
-            MailMessage mailMessage = MailMessageInterpretorFactory.Instance.GetIntepretor(message.MessageClass).Interpret(message);
-            mailMessage.Save(UniqueFileName(FolderPath, message.Subject, ".emlx"), MailSaveFormat.Emlx);
+            Interpret(message).Save(UniqueFileName(FolderPath, message.Subject, ".emlx"), MailSaveFormat.Emlx);
         }
     }
 }

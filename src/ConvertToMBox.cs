@@ -14,8 +14,7 @@ namespace TorviLin
 
         protected override void WriteMessage(MapiMessage message, string FolderPath)
         {
-            MailMessage mailMessage = MailMessageInterpretorFactory.Instance.GetIntepretor(message.MessageClass).Interpret(message);
-            mailMessage.Save(Path.Combine(FolderPath, Path.GetFileName(FolderPath) + ".mbox"), MailSaveFormat.Mbox);
+            Interpret(message).Save(Path.Combine(FolderPath, Path.GetFileName(FolderPath) + ".mbox"), MailSaveFormat.Mbox);
         }
     }
 }
