@@ -16,39 +16,32 @@ namespace TorviLin.Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        public static T Get<T>(object target, string name)
+        /// <summary>The field, property or method of that name, declared by the target's type or a base type.</summary>
+        static MemberInfo Member(object target, string name)
         {
             for (Type type = target.GetType(); type != null; type = type.BaseType)
             {
-                FieldInfo field = type.GetField(name, Any);
-                if (field != null) return (T)field.GetValue(target);
-                PropertyInfo property = type.GetProperty(name, Any);
-                if (property != null) return (T)property.GetValue(target);
+                MemberInfo member = type.GetMember(name, Any | BindingFlags.DeclaredOnly).FirstOrDefault();
+                if (member != null) return member;
             }
             throw new MissingMemberException(name);
+        }
+
+        public static T Get<T>(object target, string name)
+        {
+            MemberInfo member = Member(target, name);
+            return (T)(member is FieldInfo field ? field.GetValue(target) : ((PropertyInfo)member).GetValue(target));
         }
 
         public static void Set(object target, string name, object value)
         {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, Any);
-                if (field != null) { field.SetValue(target, value); return; }
-                PropertyInfo property = type.GetProperty(name, Any);
-                if (property != null) { property.SetValue(target, value); return; }
-            }
-            throw new MissingMemberException(name);
+            MemberInfo member = Member(target, name);
+            if (member is FieldInfo field) field.SetValue(target, value);
+            else ((PropertyInfo)member).SetValue(target, value);
         }
 
-        public static object Call(object target, string name, params object[] args)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                MethodInfo method = type.GetMethod(name, Any | BindingFlags.DeclaredOnly);
-                if (method != null) return method.Invoke(target, args);
-            }
-            throw new MissingMemberException(name);
-        }
+        public static object Call(object target, string name, params object[] args) =>
+            ((MethodInfo)Member(target, name)).Invoke(target, args);
 
         public static string Sample => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.ost");
 
