@@ -59,6 +59,7 @@ namespace TorviLin.Tests
             string output = Export(new ConvertToEML(), "OST File Menu");
             Assert.Equal(9, Files(output).Length);
             MimeMessage sent = MimeMessage.Load(Directory.GetFiles(Path.Combine(output, "Sent Items")).Single());
+            Assert.Equal("Re: Meeting agenda", sent.Subject);
             Assert.Equal("bob@example.com", sent.From.Mailboxes.Single().Address);
             Assert.Equal("alice@example.com", sent.To.Mailboxes.Single().Address);
         }
