@@ -67,7 +67,8 @@ namespace TorviLin
                 }
                 // The conversion runs on a worker thread so the form keeps repainting. Every UI
                 // update from Save goes through ShowMessage or ShowMessagex, which marshal onto
-                // the UI thread.
+                // the UI thread. The button stays disabled while it runs, so one conversion writes the file.
+                btnSave.Enabled = false;
                 TH = new Thread(Save);
 
                 TH.Start();
@@ -149,8 +150,11 @@ namespace TorviLin
 
 
             }
-            catch
+            catch (Exception ex)
             {
+                // A failure is shown; the abort that closing the form sends is not.
+                if (!(ex is ThreadAbortException))
+                    MessageBox.Show(ex.Message);
             }
 
             
@@ -268,6 +272,15 @@ namespace TorviLin
 
                 foreach (FolderInfo folderInfo in Frompst.RootFolder.GetSubFolders())
                 {
+                    // The subfolders of every folder, typed or not, are copied first. Recursion walks
+                    // source and target children in parallel, looked up by display name. Both must
+                    // exist, or the null dereference aborts the whole CreatePST.
+                    if (folderInfo.GetSubFolders().Count > 0)
+                    {
+                        ProcessSubFolders(Frompst.RootFolder.GetSubFolder(folderInfo.DisplayName).GetSubFolders(),
+                                               Topst.RootFolder.GetSubFolder(folderInfo.DisplayName).GetSubFolders());
+                    }
+
                     if (folderInfo.ContainerClass == "IPF.Task")
                     {
                         MessageInfoCollection messageInfoCollection = folderInfo.GetContents();
@@ -286,10 +299,10 @@ namespace TorviLin
                             {
 
 
-                                // Each typed branch converts the extracted item to its MAPI type
-                                // with "as". A type mismatch yields null, and the add then fails
-                                // inside this try, so that item is skipped without being counted.
-                                var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem() as MapiTask;
+                                // Each typed branch converts the extracted item to its MAPI type; an
+                                // item of another type is added as it is. An add that fails inside
+                                // this try skips that item without counting it.
+                                var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
                                 to.AddMapiMessageItem(message);
                                 i++;
                                 TotalMess++;
@@ -299,9 +312,7 @@ namespace TorviLin
                             {
                             }
                         }
-                        // continue skips the generic mail copy and the subfolder recursion.
-                        // Subfolders of typed top-level folders are therefore created in
-                        // CreateFoldersPST but their items are not copied.
+                        // continue skips the generic mail copy; the subfolders were copied above.
                         continue;
                     }
 
@@ -316,7 +327,7 @@ namespace TorviLin
                             MessageInfo messageInfo = messageInfoCont;
                             try
                             {
-                                var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem() as MapiNote;
+                                var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
                                 to.AddMapiMessageItem(message);
                                 i++;
                                 TotalMess++;
@@ -340,7 +351,7 @@ namespace TorviLin
                             MessageInfo messageInfo = messageInfoCont;
                             try
                             {
-                                var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem() as MapiJournal;
+                                var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
                                 to.AddMapiMessageItem(message);
                                 i++;
                                 TotalMess++;
@@ -364,7 +375,7 @@ namespace TorviLin
                             MessageInfo messageInfo = messageInfoCont;
                             try
                             {
-                                var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem() as MapiContact;
+                                var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
                                 to.AddMapiMessageItem(message);
                                 i++;
                                 TotalMess++;
@@ -389,7 +400,7 @@ namespace TorviLin
 
                             try
                             {
-                                var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem() as MapiCalendar;
+                                var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
                                 to.AddMapiMessageItem(message);
                                 i++;
                                 TotalMess++;
@@ -427,28 +438,28 @@ namespace TorviLin
                             {
                                 MessageInfo messageInfo = messageInfoCont;
                                 // The target is looked up again for every message. A missing
-                                // target skips the add but still counts the message in TotalMess.
-                                FolderInfo to = Topst.RootFolder.GetSubFolder(folderInfo.DisplayName);
-
-                                if (to != null)
+                                // target skips the add but still counts the message in TotalMess;
+                                // a message that fails to extract or add is skipped uncounted.
+                                try
                                 {
-                                    var mm1 = Frompst.ExtractMessage(messageInfo);
-                                    to.AddMessage(mm1);
+                                    FolderInfo to = Topst.RootFolder.GetSubFolder(folderInfo.DisplayName);
+
+                                    if (to != null)
+                                    {
+                                        var mm1 = Frompst.ExtractMessage(messageInfo);
+                                        to.AddMessage(mm1);
+                                    }
+
+                                    TotalMess++;
+                                    j++;
+
+                                    ShowMessagex(0, "Processing folder [" + folderInfo.DisplayName + "](" + j.ToString() + ")");
                                 }
-
-                                TotalMess++;
-                                j++;
-
-                                ShowMessagex(0, "Processing folder [" + folderInfo.DisplayName + "](" + j.ToString() + ")");
+                                catch
+                                {
+                                }
                             }
                         }
-                    }
-                    // Recursion walks source and target children in parallel, looked up by display
-                    // name. Both must exist, or the null dereference aborts the whole CreatePST.
-                    if (folderInfo.GetSubFolders().Count > 0)
-                    {
-                        ProcessSubFolders(Frompst.RootFolder.GetSubFolder(folderInfo.DisplayName).GetSubFolders(),
-                                               Topst.RootFolder.GetSubFolder(folderInfo.DisplayName).GetSubFolders());
                     }
                 }
                 // The stores are disposed before the success message. The output file is complete
@@ -457,14 +468,14 @@ namespace TorviLin
                 Topst.Dispose();
                 ShowMessagex(1, String.Empty);
                 MessageBox.Show("PST File Successfully saved.");
-                Close();
+                BeginInvoke(new Action(Close));
 
             }
             catch (Exception ex)
             {
-                // Only errors whose text contains "being used", such as a locked file, are shown.
-                // Any other failure ends the conversion with no message.
-                if(ex.Message.ToString().ToLower().Contains("being used"))
+                // Every failure is shown, such as a locked file; the abort that closing the form
+                // sends is not.
+                if (!(ex is ThreadAbortException))
                 MessageBox.Show(ex.Message); 
 
                 if (Frompst != null)
@@ -516,10 +527,10 @@ namespace TorviLin
         {
             try
             {
-                FolderInfo SourceParentFOLDER = null;
-
                 foreach (FolderInfo SourceFolder in FromPST.RootFolder.GetSubFolders())
                 {
+                    FolderInfo SourceParentFOLDER = null;
+
                     // Names are compared in lower case, so "INBOX" and "Inbox" both map to the
                     // predefined Inbox, which is created with the standard casing shown.
                     if (SourceFolder.DisplayName.ToLower() == "contacts")
@@ -548,10 +559,9 @@ namespace TorviLin
                     if (TargetPSTGlobal.RootFolder.GetSubFolder(SourceFolder.DisplayName) == null)
                         SourceParentFOLDER = TargetPSTGlobal.RootFolder.AddSubFolder(SourceFolder.DisplayName, SourceFolder.ContainerClass);
 
-                    // SourceParentFOLDER is never reset between iterations, so for a folder that
-                    // matches no predefined name it can still hold the previous folder. Otherwise
-                    // it falls back to a title-cased lookup, because predefined folders are
-                    // created with fixed casing, such as "Sent Items".
+                    // A folder whose name is already in the target falls back to a title-cased
+                    // lookup, because predefined folders are created with fixed casing, such as
+                    // "Sent Items".
                     if (SourceParentFOLDER == null)
                         SourceParentFOLDER = TargetPSTGlobal.RootFolder.GetSubFolder(UpperBoth(SourceFolder.DisplayName));
                     if (SourceFolder.HasSubFolders)
@@ -625,7 +635,7 @@ namespace TorviLin
                         MessageInfo messageInfo = messageInfoCont;
                         try
                         {
-                            var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem() as MapiContact;
+                            var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
                             destNestedFolderInfo.AddMapiMessageItem(message);
                             j++;
                             TotalMess++;
@@ -647,7 +657,7 @@ namespace TorviLin
                         MessageInfo messageInfo = messageInfoCont;
                         try
                         {
-                            var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem() as MapiCalendar;
+                            var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
                             destNestedFolderInfo.AddMapiMessageItem(message);
                             j++;
                             TotalMess++;
@@ -668,7 +678,7 @@ namespace TorviLin
                         MessageInfo messageInfo = messageInfoCont;
                         try
                         {
-                            var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem() as MapiTask;
+                            var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
                             destNestedFolderInfo.AddMapiMessageItem(message);
                             j++;
                             TotalMess++;
@@ -689,7 +699,7 @@ namespace TorviLin
                         MessageInfo messageInfo = messageInfoCont;
                         try
                         {
-                            var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem() as MapiNote;
+                            var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
                             destNestedFolderInfo.AddMapiMessageItem(message);
                             j++;
                             TotalMess++;
@@ -710,7 +720,7 @@ namespace TorviLin
                         MessageInfo messageInfo = messageInfoCont;
                         try
                         {
-                            var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem() as MapiJournal;
+                            var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
                             destNestedFolderInfo.AddMapiMessageItem(message);
                             j++;
                             TotalMess++;
@@ -734,33 +744,36 @@ namespace TorviLin
                             if (offset > jjj)
                                 break;
                             // Same paging as in the top-level loop: pages of 100, stopping once
-                            // offset exceeds ContentCount. This loop has no per-message try/catch,
-                            // so one message that fails to extract or add ends the whole subtree
-                            // walk.
+                            // offset exceeds ContentCount. A message that fails to extract or add
+                            // is skipped, as in the top-level loop.
                             MessageInfoCollection infoCollection = sourceNestedFolderInfo.GetContents(offset, 100);
                             offset += 100;
                             ShowMessagex(0, "Processing folder  [" + sourceNestedFolderInfo.DisplayName + "]");
                             foreach (MessageInfo messageInfoCont in infoCollection)
                             {
                                 MessageInfo messageInfo = messageInfoCont;
+                                try
+                                {
+                                    var message = Frompst.ExtractMessage(messageInfo);
 
-                                var message = Frompst.ExtractMessage(messageInfo);
+                                    destNestedFolderInfo.AddMessage(message);
 
-                                destNestedFolderInfo.AddMessage(message);
+                                    TotalMess++;
+                                    j++;
 
-                                TotalMess++;
-                                j++;
-
-                                ShowMessagex(0, "Processing folder [" + sourceNestedFolderInfo.DisplayName + "](" + j.ToString() + ")");
+                                    ShowMessagex(0, "Processing folder [" + sourceNestedFolderInfo.DisplayName + "](" + j.ToString() + ")");
+                                }
+                                catch
+                                {
+                                }
                             }
                         }
                     }
-                    // Only generic (mail) folders recurse here. Typed folders nested under a mail
-                    // folder have their items copied, but their own children are not visited.
-                    if (sourceNestedFolderInfo.GetSubFolders().Count > 0)
-                    {
-                        ProcessSubFolders(sourceNestedFolderInfo.GetSubFolders(), destNestedFolderInfo.GetSubFolders());
-                    }
+                }
+                // Every folder, typed or not, has its own children visited.
+                if (sourceNestedFolderInfo.GetSubFolders().Count > 0)
+                {
+                    ProcessSubFolders(sourceNestedFolderInfo.GetSubFolders(), destNestedFolderInfo.GetSubFolders());
                 }
             }
         }

@@ -16,7 +16,7 @@ namespace Aspose.Email.Outlook.Pst
     public class PersonalStorage : IDisposable
     {
         private readonly XDocument document;
-        private readonly string createdPath;
+        private string createdPath;
 
         private PersonalStorage(XDocument document, string createdPath)
         {
@@ -48,10 +48,13 @@ namespace Aspose.Email.Outlook.Pst
 
         public void SaveAs(string path, FileFormat format) => document.Save(path);
 
+        /// <summary>Writes a created store to its file; a later call does nothing.</summary>
         public void Dispose()
         {
-            if (createdPath != null)
-                document.Save(createdPath);
+            string path = createdPath;
+            createdPath = null;
+            if (path != null)
+                document.Save(path);
         }
     }
 

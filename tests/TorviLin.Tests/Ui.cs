@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -44,6 +45,23 @@ namespace TorviLin.Tests
             ((MethodInfo)Member(target, name)).Invoke(target, args);
 
         public static string Sample => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.ost");
+
+        /// <summary>A copy of the sample store with a change made to it.</summary>
+        public static string SampleWith(Action<XDocument> change)
+        {
+            XDocument store = XDocument.Load(Sample);
+            change(store);
+            string path = Path.Combine(NewFolder(), "changed.ost");
+            store.Save(path);
+            return path;
+        }
+
+        public static XElement Folder(XDocument store, string name) =>
+            store.Descendants("Folder").First(f => (string)f.Attribute("DisplayName") == name);
+
+        /// <summary>A message whose attachment was cut short, so that it cannot be read.</summary>
+        public static XElement Damaged => new XElement("Message", new XAttribute("MessageClass", "IPM.Note"), new XElement("Subject", "Scanned invoice"),
+            new XElement("Attachment", new XAttribute("LongFileName", "invoice.pdf"), "JVBERi0xLjQ"));
 
         public static string NewFolder()
         {
