@@ -11,6 +11,7 @@ using Aspose.Email.Mail;
 using Aspose.Email.Outlook;
 using Aspose.Email.Outlook.Pst;
 using Aspose.Email;
+using Ganss.Xss;
 namespace TorviLin
 {
     public partial class Bellano : Form
@@ -126,7 +127,7 @@ namespace TorviLin
         {
             try
             {
-                myToolTip = new ToolTip();
+                myToolTip = myToolTip ?? new ToolTip(components);
                 myToolTip.ToolTipIcon = ToolTipIcon.Info;
                 myToolTip.IsBalloon = true;
                 myToolTip.ShowAlways = true;
@@ -265,7 +266,7 @@ namespace TorviLin
                     {
                         lblTextBody.Navigate("about:blank");
                         lblTextBody.Document.OpenNew(false);
-                        lblTextBody.Document.Write(mainMessage.BodyHtml);
+                        lblTextBody.Document.Write(new HtmlSanitizer().SanitizeDocument(mainMessage.BodyHtml));
                         lblTextBody.Refresh();
                         if (mainMessage.BodyHtml.ToString().Trim() == string.Empty)
                         {
@@ -365,7 +366,7 @@ namespace TorviLin
         public void MakeTreeViewMenu(FolderInfo folderInfo, PersonalStorage pst, TreeNodeCollection node, int nodepos)
         {
             int pos = 0;
-            while (pos < 30)
+            while (pos <= node.Count)
             {
                 try
                 {
@@ -375,7 +376,7 @@ namespace TorviLin
                 catch
                 {
                     nodepos = (pos - 1);
-                    pos = 100;
+                    break;
                 }
             }
             AddNode(ParentFolder, node[nodepos].Nodes, folderInfo.DisplayName + "(" + folderInfo.ContentCount + ")", folderInfo);
@@ -435,6 +436,7 @@ namespace TorviLin
 
         private void btnBrowsePST_Click(object sender, EventArgs e)
         {
+            PersonalStorage pst = null;
             try
             {
                 lstFolderInfo.Clear();
@@ -450,7 +452,7 @@ namespace TorviLin
                 }
                 if (result != DialogResult.Cancel)
                 {
-                    PersonalStorage pst = PersonalStorage.FromFile(openFileDialog1.FileName);
+                    pst = PersonalStorage.FromFile(openFileDialog1.FileName);
                     ParentFolder = pst.RootFolder.DisplayName;
                     treeViewLeftMenu.Nodes.Clear();
                     treeViewLeftMenu.Nodes.Add("OST File Menu");
@@ -464,6 +466,8 @@ namespace TorviLin
             }
             catch
             {
+                if (pst != null)
+                    pst.Dispose();
             }
         }
 
@@ -478,9 +482,9 @@ namespace TorviLin
                 try
                 {
                     BindGridTasks(null, -2);
-                    lstMail.Clear();
                     MainThread.Abort();
-                    Thread.Sleep(1000);
+                    MainThread.Join();
+                    lstMail.Clear();
                 }
                 catch
                 {
@@ -583,12 +587,12 @@ namespace TorviLin
                 int FetchLimit = currentFolderInfo.ContentCount;
                 int SkipByIndex = 0;
                 BindGridTasks(null, 0);
+                bool IsSelectFirstRow = false;
                 while (SkipByIndex < FetchLimit)
                 {
                     MessageInfoCollection index1 = currentFolderInfo.GetContents(SkipByIndex, 100);
                     SkipByIndex += 100;
 
-                    bool IsSelectFirstRow = false;
                     foreach (MessageInfo messageInfo in index1)
                     {
                         try
@@ -725,14 +729,10 @@ namespace TorviLin
                                 obj1.BusinessFaxNo = BusinessFaxNo;
                                 obj1.MobilePhoneNo = MobilePhoneNo;
                                 obj1.HomeAddress = HomeAddress;
-                                BindGridContacts(obj1, index);
-
-                                for (int i = 4; i <= 11; i++)
-                                    dataGridView1.Columns[i].Visible = false;
-
                                 Aspose.Email.Outlook.MailMessageInterpretor interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(mainMessage1.MessageClass);
                                 MailMessage mailMessage = interpretor.Interpret(mainMessage1);
                                 lstMail.Add(mailMessage);
+                                BindGridContacts(obj1, index);
 
                                 if (!IsSelectFirstRow)
                                 {
@@ -744,7 +744,7 @@ namespace TorviLin
                             {
                                 Counter1++;
                                 string Serial = Counter1.ToString();
-                                string SenderName = messageInfo.SenderRepresentativeName.ToString();
+                                string SenderName = messageInfo.SenderRepresentativeName;
                                 string Subject = messageInfo.Subject;
                                 if (SenderName == null)
                                     SenderName = string.Empty;
@@ -755,12 +755,12 @@ namespace TorviLin
                                 obj1.SenderName = SenderName;
                                 obj1.Serial = Serial;
                                 obj1.Subject = Subject;
-                                BindGridCalendar(obj1, Counter1);
                                 Aspose.Email.Outlook.MapiMessage mainMessage1 = Mypst.ExtractMessage(messageInfo);
 
                                 Aspose.Email.Outlook.MailMessageInterpretor interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(mainMessage1.MessageClass);
                                 MailMessage mailMessage = interpretor.Interpret(mainMessage1);
                                 lstMail.Add(mailMessage);
+                                BindGridCalendar(obj1, Counter1);
 
                                 if (!IsSelectFirstRow)
                                 {
@@ -771,8 +771,8 @@ namespace TorviLin
                             else if (currentFolderInfo.DisplayName.Equals("Tasks", StringComparison.OrdinalIgnoreCase))
                             {
                                 Counter2++;
-                                string SenderName = messageInfo.SenderRepresentativeName.ToString();
-                                string EmailAddress = messageInfo.DisplayTo.ToString();
+                                string SenderName = messageInfo.SenderRepresentativeName;
+                                string EmailAddress = messageInfo.DisplayTo;
                                 string Subject = messageInfo.Subject;
                                 if (SenderName == null)
                                     SenderName = string.Empty;
@@ -787,12 +787,12 @@ namespace TorviLin
                                 obj1.SenderName = SenderName;
                                 obj1.Serial = Counter2.ToString();
                                 obj1.Subject = Subject;
-                                BindGridTasks(obj1, Counter2);
                                 Aspose.Email.Outlook.MapiMessage mainMessage1 = Mypst.ExtractMessage(messageInfo);
 
                                 Aspose.Email.Outlook.MailMessageInterpretor interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(mainMessage1.MessageClass);
                                 MailMessage mailMessage = interpretor.Interpret(mainMessage1);
                                 lstMail.Add(mailMessage);
+                                BindGridTasks(obj1, Counter2);
 
                                 if (!IsSelectFirstRow)
                                 {
@@ -810,12 +810,12 @@ namespace TorviLin
                                 InBoxClass obj1 = new InBoxClass();
                                 obj1.Serial = Counter3.ToString();
                                 obj1.Subject = Subject;
-                                BindGridInbox(obj1, Counter3);
                                 Aspose.Email.Outlook.MapiMessage mainMessage1 = Mypst.ExtractMessage(messageInfo);
                                 Aspose.Email.Outlook.MailMessageInterpretor interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(mainMessage1.MessageClass);
                                 MailMessage mailMessage = interpretor.Interpret(mainMessage1);
 
                                 lstMail.Add(mailMessage);
+                                BindGridInbox(obj1, Counter3);
 
                                 if (!IsSelectFirstRow)
                                 {
@@ -1121,6 +1121,9 @@ namespace TorviLin
                 dataGridView1.Columns[2].Width = 200;
                 dataGridView1.Columns[3].Width = 260;
                 dataGridView1.Columns[4].Width = 260;
+
+                for (int i = 4; i <= 11; i++)
+                    dataGridView1.Columns[i].Visible = false;
             }
             catch
             {
@@ -1200,8 +1203,9 @@ namespace TorviLin
                 MessageBox.Show("Please select OST File First");
                 return;
             }
-            MainThread.Abort();
-            Mypst.Dispose();
+            MainThread?.Abort();
+            MainThread?.Join();
+            Mypst?.Dispose();
             ConvertToEML lst = new ConvertToEML();
             lst.lstFolderInfo = lstFolderInfo;
             lst.SelectedFolder = this.treeViewLeftMenu.SelectedNode.Text;
@@ -1220,8 +1224,9 @@ namespace TorviLin
                 MessageBox.Show("Please select OST File First");
                 return;
             }
-            MainThread.Abort();
-            Mypst.Dispose();
+            MainThread?.Abort();
+            MainThread?.Join();
+            Mypst?.Dispose();
             ConvertToEMLx lst = new ConvertToEMLx();
             lst.lstFolderInfo = lstFolderInfo;
             lst.SelectedFolder = this.treeViewLeftMenu.SelectedNode.Text;
@@ -1240,8 +1245,9 @@ namespace TorviLin
                 MessageBox.Show("Please select OST File First");
                 return;
             }
-            MainThread.Abort();
-            Mypst.Dispose();
+            MainThread?.Abort();
+            MainThread?.Join();
+            Mypst?.Dispose();
             ConvertToMSG lst = new ConvertToMSG();
             lst.lstFolderInfo = lstFolderInfo;
             lst.SelectedFolder = this.treeViewLeftMenu.SelectedNode.Text;
@@ -1265,6 +1271,7 @@ namespace TorviLin
                 try
                 {
                     MainThread.Abort();
+                    MainThread.Join();
                     Mypst.Dispose();
                 }
                 catch
@@ -1292,7 +1299,8 @@ namespace TorviLin
                 MessageBox.Show("Please select OST File First");
                 return;
             }
-            MainThread.Abort();
+            MainThread?.Abort();
+            MainThread?.Join();
             ExportVCards cls = new ExportVCards();
             cls.PSTFile = GPSTName;
             cls.ShowDialog();
@@ -1362,8 +1370,9 @@ namespace TorviLin
                     MessageBox.Show("Please select OST File First");
                     return;
                 }
-                MainThread.Abort();
-                Mypst.Dispose();
+                MainThread?.Abort();
+                MainThread?.Join();
+                Mypst?.Dispose();
                 ConvertToPST cls = new ConvertToPST();
                 FileInfo fi = new FileInfo(GPSTName);
                 long filesize = fi.Length;
@@ -1402,14 +1411,14 @@ namespace TorviLin
             else
             {
                 int Diff = NowSize - FormWidth;
-                dataGridView1.Width = dataGridView1.Width + Diff;
-                grpPreviewPane.Width = grpPreviewPane.Width + Diff;
-                pnlPreviewPane.Width = pnlPreviewPane.Width + Diff;
-                lblTextBody.Width = lblTextBody.Width + Diff;
-                lblMessageHeader.Width = lblMessageHeader.Width + Diff;
-                lstAttachment.Width = lstAttachment.Width + Diff;
-                grpTop.Width = grpTop.Width + Diff;
-                tabControl1.Width = tabControl1.Width + Diff;
+                dataGridView1.Width = dataGridView1Width + Diff;
+                grpPreviewPane.Width = grpPreviewPaneWidth + Diff;
+                pnlPreviewPane.Width = pnlPreviewPaneWidth + Diff;
+                lblTextBody.Width = lblTextBodyWidth + Diff;
+                lblMessageHeader.Width = lblMessageHeaderWidth + Diff;
+                lstAttachment.Width = lstAttachmentWidth + Diff;
+                grpTop.Width = grpTopWidth + Diff;
+                tabControl1.Width = tabControl1Width + Diff;
                 lblMessage.Location = new Point(lblMessageLocationX + Diff, lblMessage.Location.Y);
                 grpExportOptions.Location = new Point(grpExportOptionsLocationX + Diff, grpExportOptions.Location.Y);
                 imgLogo.Location = new Point(imgLogoLocationX + Diff, imgLogo.Location.Y);

@@ -43,6 +43,11 @@ namespace TorviLin.Tests
             bellano.Show();
             Assert.Equal("Folder List", Ui.Get<TreeView>(bellano, "treeViewLeftMenu").Nodes[0].Text);
             Assert.InRange(Ui.Get<GroupBox>(bellano, "grpExportOptions").Right, 0, bellano.ClientSize.Width);
+            DataGridView grid = Ui.Get<DataGridView>(bellano, "dataGridView1");
+            int width = grid.Width;
+            bellano.Width += 40;
+            bellano.Width += 40;
+            Assert.Equal(width + 80, grid.Width);
 
             bellano = Open(Ui.Sample);
             TreeNode top = Ui.Get<TreeView>(bellano, "treeViewLeftMenu").Nodes[0];
@@ -51,6 +56,15 @@ namespace TorviLin.Tests
                 top.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal("Projects(1)", top.Nodes[0].Nodes[0].Nodes[0].Text);
             Assert.Equal("\\Inbox\\Projects", Ui.Get<System.Collections.Generic.List<FolderInfoClass>>(bellano, "lstFolderInfo").Single(f => f.FolderName == "Projects(1)").Parent);
+
+            bellano = Open(Ui.SampleWith(store =>
+            {
+                XElement root = store.Root.Element("Folder");
+                for (int i = 1; i <= 31; i++)
+                    root.Add(new XElement("Folder", new XAttribute("DisplayName", "Archive " + i)));
+                root.Elements("Folder").Last().Add(new XElement("Folder", new XAttribute("DisplayName", "Old")));
+            }));
+            Assert.Equal("Archive 31(0)", Node(bellano, "Old(0)").Parent.Text);
         }
 
         [Fact]
@@ -109,6 +123,29 @@ namespace TorviLin.Tests
             Assert.Equal("Your order has shipped", Ui.Get<Label>(bellano, "lblSubject").Text);
             Assert.Equal("[192.0.2.44]", Ui.Get<Label>(bellano, "lblIPAddress").Text);
             Assert.False(Ui.Get<ListBox>(bellano, "lstAttachment").Visible);
+
+            // An item that cannot be read is left out, so each row still previews its own item.
+            bellano = Open(Ui.SampleWith(store => Ui.Folder(store, "Inbox").AddFirst(Ui.Damaged)));
+            DataGridView grid = Select(bellano, "Inbox(4)");
+            Assert.Equal(3, grid.Rows.Count);
+            Assert.Equal("Meeting agenda", grid.Rows[0].Cells["Subject"].Value);
+            Assert.Equal("Meeting agenda", Ui.Get<Label>(bellano, "lblSubject").Text);
+        }
+
+        [Fact]
+        public void SelectingAnotherFolderWhileOneLoadsShowsOnlyTheNewOne()
+        {
+            Bellano bellano = Open(Ui.SampleWith(store =>
+            {
+                for (int i = 0; i < 300; i++)
+                    Ui.Folder(store, "Inbox").Add(new XElement("Message", new XElement("Subject", "Bulk " + i)));
+            }));
+            DataGridView grid = Ui.Get<DataGridView>(bellano, "dataGridView1");
+            Ui.Get<TreeView>(bellano, "treeViewLeftMenu").SelectedNode = Node(bellano, "Inbox(303)");
+            Ui.WaitFor(() => grid.Rows.Count >= 3);
+            grid = Select(bellano, "Contacts(2)");
+            Assert.Equal(new object[] { "Alice Brown", "Dan Green" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Full Name"].Value));
+            Assert.Equal(2, Ui.Get<System.Collections.Generic.List<Aspose.Email.Mail.MailMessage>>(bellano, "lstMail").Count);
         }
 
         [Fact]
