@@ -52,13 +52,10 @@ namespace TorviLin.Tests
         [Fact]
         public void AStoreWithARootNameIsSavedWhole()
         {
-            string folder = Ui.NewFolder();
-            XDocument store = XDocument.Load(Ui.Sample);
-            store.Root.Element("Folder").SetAttributeValue("DisplayName", "Mailbox");
-            store.Save(Path.Combine(folder, "named.ost"));
-            string output = Path.Combine(folder, "out.pst");
+            string store = Ui.SampleWith(s => s.Root.Element("Folder").SetAttributeValue("DisplayName", "Mailbox"));
+            string output = Path.Combine(Ui.NewFolder(), "out.pst");
 
-            Assert.Equal(new[] { "PST file succesfully created" }, Convert(Path.Combine(folder, "named.ost"), output));
+            Assert.Equal(new[] { "PST file succesfully created" }, Convert(store, output));
             PersonalStorage pst = PersonalStorage.FromFile(output);
             Assert.Equal("Mailbox", pst.RootFolder.DisplayName);
             Assert.Equal("Inbox(3)[Projects(1)],Sent Items(1),Contacts(2),Calendar(1),Tasks(1)", Folders(pst.RootFolder));

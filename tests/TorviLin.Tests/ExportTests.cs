@@ -103,12 +103,12 @@ namespace TorviLin.Tests
         [Fact]
         public void ExtractContactsWritesAVCardForEveryContactOfTheStore()
         {
-            string store = Path.Combine(Ui.NewFolder(), "contacts.ost");
-            XDocument document = XDocument.Load(Ui.Sample);
-            XElement dan = document.Descendants("Message").Last(m => (string)m.Attribute("MessageClass") == "IPM.Contact");
-            dan.Remove();
-            document.Descendants("Folder").First(f => (string)f.Attribute("DisplayName") == "Projects").Add(dan);
-            document.Save(store);
+            string store = Ui.SampleWith(document =>
+            {
+                XElement dan = document.Descendants("Message").Last(m => (string)m.Attribute("MessageClass") == "IPM.Contact");
+                dan.Remove();
+                Ui.Folder(document, "Projects").Add(dan);
+            });
 
             ExportVCards form = new ExportVCards();
             form.PSTFile = store;
