@@ -846,7 +846,8 @@ namespace TorviLin
                 if (lblSubject.InvokeRequired)
                 {
                     _DisplayMessageDetails method = new _DisplayMessageDetails(DisplayMessageDetails);
-                    this.Invoke(method, new object[] { (Index) });
+                    Thread loader = Thread.CurrentThread;
+                    this.Invoke(new Action(() => { if (loader == MainThread) method(Index); }));
                 }
                 else
                 {
@@ -866,7 +867,8 @@ namespace TorviLin
                 if (dataGridView1.InvokeRequired)
                 {
                     _BindGridContacts method = new _BindGridContacts(BindGridContacts);
-                    this.Invoke(method, new object[] { obj, (counter) });
+                    Thread loader = Thread.CurrentThread;
+                    this.Invoke(new Action(() => { if (loader == MainThread) method(obj, counter); }));
                 }
                 else
                 {
@@ -926,7 +928,8 @@ namespace TorviLin
                 if (dataGridView1.InvokeRequired)
                 {
                     _BindGridInbox method = new _BindGridInbox(BindGridInbox);
-                    this.Invoke(method, new object[] { obj, (counter) });
+                    Thread loader = Thread.CurrentThread;
+                    this.Invoke(new Action(() => { if (loader == MainThread) method(obj, counter); }));
                 }
                 else
                 {
@@ -976,7 +979,8 @@ namespace TorviLin
                 if (dataGridView1.InvokeRequired)
                 {
                     _BindGridCalendar method = new _BindGridCalendar(BindGridCalendar);
-                    this.Invoke(method, new object[] { obj, (counter) });
+                    Thread loader = Thread.CurrentThread;
+                    this.Invoke(new Action(() => { if (loader == MainThread) method(obj, counter); }));
                 }
                 else
                 {
@@ -1027,7 +1031,8 @@ namespace TorviLin
                 if (dataGridView1.InvokeRequired)
                 {
                     _BindGridTasks method = new _BindGridTasks(BindGridTasks);
-                    this.Invoke(method, new object[] { obj, (counter) });
+                    Thread loader = Thread.CurrentThread;
+                    this.Invoke(new Action(() => { if (loader == MainThread) method(obj, counter); }));
                 }
                 else
                 {

@@ -141,9 +141,18 @@ namespace TorviLin.Tests
                     Ui.Folder(store, "Inbox").Add(new XElement("Message", new XElement("Subject", "Bulk " + i)));
             }));
             DataGridView grid = Ui.Get<DataGridView>(bellano, "dataGridView1");
-            Ui.Get<TreeView>(bellano, "treeViewLeftMenu").SelectedNode = Node(bellano, "Inbox(303)");
-            Ui.WaitFor(() => grid.Rows.Count >= 3);
-            grid = Select(bellano, "Contacts(2)");
+            TreeView tree = Ui.Get<TreeView>(bellano, "treeViewLeftMenu");
+            bool clicked = false;
+            // The click on Contacts is handled while the loader waits on the window to show its next row.
+            grid.RowsAdded += (sender, e) =>
+            {
+                if (clicked || grid.Rows.Count < 3) return;
+                clicked = true;
+                bellano.BeginInvoke(new Action(() => { Thread.Sleep(200); tree.SelectedNode = Node(bellano, "Contacts(2)"); }));
+            };
+            tree.SelectedNode = Node(bellano, "Inbox(303)");
+            Ui.WaitFor(() => tree.SelectedNode.Text == "Contacts(2)");
+            Loaded(bellano);
             Assert.Equal(new object[] { "Alice Brown", "Dan Green" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Full Name"].Value));
             Assert.Equal(2, Ui.Get<System.Collections.Generic.List<Aspose.Email.Mail.MailMessage>>(bellano, "lstMail").Count);
         }
