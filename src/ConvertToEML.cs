@@ -17,16 +17,16 @@ namespace TorviLin
     {
         PersonalStorage OST = null;
 
-        private string s;
-        private string t;
-        private string u;
-        private string v;
+        private string outputLocation;
+        private string pstLocation;
+        private string selectedFolder;
+        private string parentFolder;
 
         public List<FolderInfoClass> lstFolderInfo = new List<FolderInfoClass>();
-        private string OutputLocation { get => s; set => s = value; }
-        public string PSTLocation { get => t; set => t = value; }
-        public string SelectedFolder { get => u; set => u = value; }
-        public string ParentFolder { get => v; set => v = value; }
+        private string OutputLocation { get => outputLocation; set => outputLocation = value; }
+        public string PSTLocation { get => pstLocation; set => pstLocation = value; }
+        public string SelectedFolder { get => selectedFolder; set => selectedFolder = value; }
+        public string ParentFolder { get => parentFolder; set => parentFolder = value; }
         System.Threading.Thread TH = null;
         int TotalMess = 0;
         private System.Windows.Forms.Label label1;

@@ -16,19 +16,19 @@ namespace TorviLin
         PersonalStorage Frompst;
         PersonalStorage Topst;
 
-        private string s;
-        private string t;
-        private string u;
-        private string v;
-        private bool w;
+        private string outputLocation;
+        private string pstLocation;
+        private string selectedFolder;
+        private string parentFolder;
+        private bool isSubFolder;
 
         string GFOLDER = String.Empty;
         public List<FolderInfoClass> lstFolderInfo = new List<FolderInfoClass>();
-        private string OutputLocation { get => s; set => s = value; }
-        public string PSTLocation { get => t; set => t = value; }
-        public string SelectedFolder { get => u; set => u = value; }
-        public string ParentFolder { get => v; set => v = value; }
-        bool IsSubFolder { get => w; set => w = value; }
+        private string OutputLocation { get => outputLocation; set => outputLocation = value; }
+        public string PSTLocation { get => pstLocation; set => pstLocation = value; }
+        public string SelectedFolder { get => selectedFolder; set => selectedFolder = value; }
+        public string ParentFolder { get => parentFolder; set => parentFolder = value; }
+        bool IsSubFolder { get => isSubFolder; set => isSubFolder = value; }
         private string cSelectedItem = string.Empty;
         System.Threading.Thread TH = null;
         PersonalStorage OST = null;
