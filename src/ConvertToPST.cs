@@ -188,7 +188,7 @@ namespace TorviLin
             }
         }
 
-        private void ConvertToEML_Load(object sender, EventArgs e)
+        private void ConvertToPST_Load(object sender, EventArgs e)
         {
             try
             {
@@ -236,7 +236,7 @@ namespace TorviLin
             }
         }
 
-        private void ConvertToEML_FormClosing(object sender, FormClosingEventArgs e)
+        private void ConvertToPST_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -292,9 +292,8 @@ namespace TorviLin
                         FolderInfo to = Topst.RootFolder.GetSubFolder(folderInfo.DisplayName);
 
                         int i = 0;
-                        foreach (MessageInfo messageInfoCont in messageInfoCollection)
+                        foreach (MessageInfo messageInfo in messageInfoCollection)
                         {
-                            MessageInfo messageInfo = messageInfoCont;
                             try
                             {
 
@@ -322,9 +321,8 @@ namespace TorviLin
 
                         FolderInfo to = Topst.RootFolder.GetSubFolder(folderInfo.DisplayName);
                         int i = 0;
-                        foreach (MessageInfo messageInfoCont in messageInfoCollection)
+                        foreach (MessageInfo messageInfo in messageInfoCollection)
                         {
-                            MessageInfo messageInfo = messageInfoCont;
                             try
                             {
                                 var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
@@ -346,9 +344,8 @@ namespace TorviLin
 
                         FolderInfo to = Topst.RootFolder.GetSubFolder(folderInfo.DisplayName);
                         int i = 0;
-                        foreach (MessageInfo messageInfoCont in messageInfoCollection)
+                        foreach (MessageInfo messageInfo in messageInfoCollection)
                         {
-                            MessageInfo messageInfo = messageInfoCont;
                             try
                             {
                                 var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
@@ -370,9 +367,8 @@ namespace TorviLin
 
                         FolderInfo to = Topst.RootFolder.GetSubFolder(folderInfo.DisplayName);
                         int i = 0;
-                        foreach (MessageInfo messageInfoCont in messageInfoCollection)
+                        foreach (MessageInfo messageInfo in messageInfoCollection)
                         {
-                            MessageInfo messageInfo = messageInfoCont;
                             try
                             {
                                 var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
@@ -394,10 +390,8 @@ namespace TorviLin
 
                         FolderInfo to = Topst.RootFolder.GetSubFolder(folderInfo.DisplayName);
                         int i = 0;
-                        foreach (MessageInfo messageInfoCont in messageInfoCollection)
+                        foreach (MessageInfo messageInfo in messageInfoCollection)
                         {
-                            MessageInfo messageInfo = messageInfoCont;
-
                             try
                             {
                                 var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
@@ -415,15 +409,15 @@ namespace TorviLin
 
                     int j = 0;
                     int offset = 0;
-                    int jjj = folderInfo.ContentCount;
+                    int contentCount = folderInfo.ContentCount;
 
 
-                    if (jjj > 0)
+                    if (contentCount > 0)
                     {
                         while (true)
                         {
 
-                            if (offset > jjj)
+                            if (offset > contentCount)
                                 break;
 
                             // Pages through the folder 100 items at a time. The loop stops only
@@ -434,9 +428,8 @@ namespace TorviLin
                             MessageInfoCollection messageInfoCollection = folderInfo.GetContents(offset, 100);
                             offset += 100;
                             ShowMessagex(0, "Processing folder  [" + folderInfo.DisplayName + "]");
-                            foreach (MessageInfo messageInfoCont in messageInfoCollection)
+                            foreach (MessageInfo messageInfo in messageInfoCollection)
                             {
-                                MessageInfo messageInfo = messageInfoCont;
                                 // The target is looked up again for every message. A missing
                                 // target skips the add but still counts the message in TotalMess;
                                 // a message that fails to extract or add is skipped uncounted.
@@ -446,8 +439,8 @@ namespace TorviLin
 
                                     if (to != null)
                                     {
-                                        var mm1 = Frompst.ExtractMessage(messageInfo);
-                                        to.AddMessage(mm1);
+                                        var message = Frompst.ExtractMessage(messageInfo);
+                                        to.AddMessage(message);
                                     }
 
                                     TotalMess++;
@@ -523,49 +516,49 @@ namespace TorviLin
             }
         }
 
-        private void CreateFoldersPST(PersonalStorage FromPST, PersonalStorage TargetPSTGlobal)
+        private void CreateFoldersPST(PersonalStorage FromPST, PersonalStorage TargetPST)
         {
             try
             {
                 foreach (FolderInfo SourceFolder in FromPST.RootFolder.GetSubFolders())
                 {
-                    FolderInfo SourceParentFOLDER = null;
+                    FolderInfo TargetFolder = null;
 
                     // Names are compared in lower case, so "INBOX" and "Inbox" both map to the
                     // predefined Inbox, which is created with the standard casing shown.
                     if (SourceFolder.DisplayName.ToLower() == "contacts")
-                        SourceParentFOLDER = TargetPSTGlobal.CreatePredefinedFolder("Contacts", StandardIpmFolder.Contacts);
+                        TargetFolder = TargetPST.CreatePredefinedFolder("Contacts", StandardIpmFolder.Contacts);
                     else if (SourceFolder.DisplayName.ToLower() == "calendar")
-                        SourceParentFOLDER = TargetPSTGlobal.CreatePredefinedFolder("Calendar", StandardIpmFolder.Appointments);
+                        TargetFolder = TargetPST.CreatePredefinedFolder("Calendar", StandardIpmFolder.Appointments);
                     else if (SourceFolder.DisplayName.ToLower() == "drafts")
-                        SourceParentFOLDER = TargetPSTGlobal.CreatePredefinedFolder("Drafts", StandardIpmFolder.Drafts);
+                        TargetFolder = TargetPST.CreatePredefinedFolder("Drafts", StandardIpmFolder.Drafts);
                     else if (SourceFolder.DisplayName.ToLower() == "inbox")
-                        SourceParentFOLDER = TargetPSTGlobal.CreatePredefinedFolder("Inbox", StandardIpmFolder.Inbox);
+                        TargetFolder = TargetPST.CreatePredefinedFolder("Inbox", StandardIpmFolder.Inbox);
                     else if (SourceFolder.DisplayName.ToLower() == "journal")
-                        SourceParentFOLDER = TargetPSTGlobal.CreatePredefinedFolder("Journal", StandardIpmFolder.Journal);
+                        TargetFolder = TargetPST.CreatePredefinedFolder("Journal", StandardIpmFolder.Journal);
                     else if (SourceFolder.DisplayName.ToLower() == "notes")
-                        SourceParentFOLDER = TargetPSTGlobal.CreatePredefinedFolder("Notes", StandardIpmFolder.Notes);
+                        TargetFolder = TargetPST.CreatePredefinedFolder("Notes", StandardIpmFolder.Notes);
                     else if (SourceFolder.DisplayName.ToLower() == "outbox")
-                        SourceParentFOLDER = TargetPSTGlobal.CreatePredefinedFolder("Outbox", StandardIpmFolder.Outbox);
+                        TargetFolder = TargetPST.CreatePredefinedFolder("Outbox", StandardIpmFolder.Outbox);
                     else if (SourceFolder.DisplayName.ToLower() == "sent items")
-                        SourceParentFOLDER = TargetPSTGlobal.CreatePredefinedFolder("Sent Items", StandardIpmFolder.SentItems);
+                        TargetFolder = TargetPST.CreatePredefinedFolder("Sent Items", StandardIpmFolder.SentItems);
                     else if (SourceFolder.DisplayName.ToLower() == "tasks")
-                        SourceParentFOLDER = TargetPSTGlobal.CreatePredefinedFolder("Tasks", StandardIpmFolder.Tasks);
+                        TargetFolder = TargetPST.CreatePredefinedFolder("Tasks", StandardIpmFolder.Tasks);
 
                     // This runs after the predefined-folder checks. For a predefined name it
                     // replaces the folder just created only when a lookup by the source's exact
                     // display name finds nothing. For any other name it creates the folder with
                     // the source's container class.
-                    if (TargetPSTGlobal.RootFolder.GetSubFolder(SourceFolder.DisplayName) == null)
-                        SourceParentFOLDER = TargetPSTGlobal.RootFolder.AddSubFolder(SourceFolder.DisplayName, SourceFolder.ContainerClass);
+                    if (TargetPST.RootFolder.GetSubFolder(SourceFolder.DisplayName) == null)
+                        TargetFolder = TargetPST.RootFolder.AddSubFolder(SourceFolder.DisplayName, SourceFolder.ContainerClass);
 
                     // A folder whose name is already in the target falls back to a title-cased
                     // lookup, because predefined folders are created with fixed casing, such as
                     // "Sent Items".
-                    if (SourceParentFOLDER == null)
-                        SourceParentFOLDER = TargetPSTGlobal.RootFolder.GetSubFolder(UpperBoth(SourceFolder.DisplayName));
+                    if (TargetFolder == null)
+                        TargetFolder = TargetPST.RootFolder.GetSubFolder(UpperBoth(SourceFolder.DisplayName));
                     if (SourceFolder.HasSubFolders)
-                        AddSubFolderPST(SourceFolder, SourceParentFOLDER);
+                        AddSubFolderPST(SourceFolder, TargetFolder);
                 }
             }
             catch
@@ -609,7 +602,7 @@ namespace TorviLin
             }
             catch
             {
-                return text; ;
+                return text;
             }
         }
 
@@ -630,9 +623,8 @@ namespace TorviLin
                     ShowMessagex(0, "Processing folder  [" + sourceNestedFolderInfo.DisplayName + "]");
                     MessageInfoCollection infoCollection = sourceNestedFolderInfo.GetContents();
                     int j = 0;
-                    foreach (MessageInfo messageInfoCont in infoCollection)
+                    foreach (MessageInfo messageInfo in infoCollection)
                     {
-                        MessageInfo messageInfo = messageInfoCont;
                         try
                         {
                             var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
@@ -652,9 +644,8 @@ namespace TorviLin
                     ShowMessagex(0, "Processing folder  [" + sourceNestedFolderInfo.DisplayName + "]");
                     MessageInfoCollection infoCollection = sourceNestedFolderInfo.GetContents();
                     int j = 0;
-                    foreach (MessageInfo messageInfoCont in infoCollection)
+                    foreach (MessageInfo messageInfo in infoCollection)
                     {
-                        MessageInfo messageInfo = messageInfoCont;
                         try
                         {
                             var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
@@ -673,9 +664,8 @@ namespace TorviLin
                     ShowMessagex(0, "Processing folder  [" + sourceNestedFolderInfo.DisplayName + "]");
                     MessageInfoCollection infoCollection = sourceNestedFolderInfo.GetContents();
                     int j = 0;
-                    foreach (MessageInfo messageInfoCont in infoCollection)
+                    foreach (MessageInfo messageInfo in infoCollection)
                     {
-                        MessageInfo messageInfo = messageInfoCont;
                         try
                         {
                             var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
@@ -694,9 +684,8 @@ namespace TorviLin
                     ShowMessagex(0, "Processing folder  [" + sourceNestedFolderInfo.DisplayName + "]");
                     MessageInfoCollection infoCollection = sourceNestedFolderInfo.GetContents();
                     int j = 0;
-                    foreach (MessageInfo messageInfoCont in infoCollection)
+                    foreach (MessageInfo messageInfo in infoCollection)
                     {
-                        MessageInfo messageInfo = messageInfoCont;
                         try
                         {
                             var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
@@ -715,9 +704,8 @@ namespace TorviLin
                     ShowMessagex(0, "Processing folder  [" + sourceNestedFolderInfo.DisplayName + "]");
                     MessageInfoCollection infoCollection = sourceNestedFolderInfo.GetContents();
                     int j = 0;
-                    foreach (MessageInfo messageInfoCont in infoCollection)
+                    foreach (MessageInfo messageInfo in infoCollection)
                     {
-                        MessageInfo messageInfo = messageInfoCont;
                         try
                         {
                             var message = Frompst.ExtractMessage(messageInfo).ToMapiMessageItem();
@@ -736,12 +724,12 @@ namespace TorviLin
                     //For Message inside Folder
                     int j = 0;
                     int offset = 0;
-                    int jjj = sourceNestedFolderInfo.ContentCount;
-                    if (jjj > 0)
+                    int contentCount = sourceNestedFolderInfo.ContentCount;
+                    if (contentCount > 0)
                     {
                         while (true)
                         {
-                            if (offset > jjj)
+                            if (offset > contentCount)
                                 break;
                             // Same paging as in the top-level loop: pages of 100, stopping once
                             // offset exceeds ContentCount. A message that fails to extract or add
@@ -749,9 +737,8 @@ namespace TorviLin
                             MessageInfoCollection infoCollection = sourceNestedFolderInfo.GetContents(offset, 100);
                             offset += 100;
                             ShowMessagex(0, "Processing folder  [" + sourceNestedFolderInfo.DisplayName + "]");
-                            foreach (MessageInfo messageInfoCont in infoCollection)
+                            foreach (MessageInfo messageInfo in infoCollection)
                             {
-                                MessageInfo messageInfo = messageInfoCont;
                                 try
                                 {
                                     var message = Frompst.ExtractMessage(messageInfo);
@@ -977,8 +964,8 @@ namespace TorviLin
             this.Name = "ConvertToPST";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Convert OST to PST";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConvertToEML_FormClosing);
-            this.Load += new System.EventHandler(this.ConvertToEML_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConvertToPST_FormClosing);
+            this.Load += new System.EventHandler(this.ConvertToPST_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
