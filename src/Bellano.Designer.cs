@@ -832,7 +832,7 @@ namespace TorviLin
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Bellano OST File Exporter - Trial Version";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Bellano_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.Bellano_Load);
             this.Resize += new System.EventHandler(this.Bellano_Resize);
             this.pnlPreviewPane.ResumeLayout(false);
             this.pnlPreviewPane.PerformLayout();

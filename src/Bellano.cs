@@ -22,7 +22,7 @@ namespace TorviLin
         ArrayList arrFiles = new ArrayList();
         private string ParentFolder = null;
         private string GPSTName = string.Empty;
-        Thread MainThread = null;
+        Thread LoaderThread = null;
         private bool IsPSTLoaded = false;
         private List<FolderInfoClass> lstFolderInfo = new List<FolderInfoClass>();
 
@@ -91,7 +91,7 @@ namespace TorviLin
 
         #region -FORM LOAD PROCESSS-
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Bellano_Load(object sender, EventArgs e)
         {
             try
             {
@@ -482,8 +482,8 @@ namespace TorviLin
                 try
                 {
                     BindGridTasks(null, -2);
-                    MainThread.Abort();
-                    MainThread.Join();
+                    LoaderThread.Abort();
+                    LoaderThread.Join();
                     lstMail.Clear();
                 }
                 catch
@@ -555,8 +555,8 @@ namespace TorviLin
                     ShowInboxData();
                 }
                 pst.Dispose();
-                MainThread = new Thread(() => CorePartForReadFile(arrFolders));
-                MainThread.Start();
+                LoaderThread = new Thread(() => CorePartForReadFile(arrFolders));
+                LoaderThread.Start();
             }
             catch
             {
@@ -847,7 +847,7 @@ namespace TorviLin
                 {
                     _DisplayMessageDetails method = new _DisplayMessageDetails(DisplayMessageDetails);
                     Thread loader = Thread.CurrentThread;
-                    this.Invoke(new Action(() => { if (loader == MainThread) method(Index); }));
+                    this.Invoke(new Action(() => { if (loader == LoaderThread) method(Index); }));
                 }
                 else
                 {
@@ -868,7 +868,7 @@ namespace TorviLin
                 {
                     _BindGridContacts method = new _BindGridContacts(BindGridContacts);
                     Thread loader = Thread.CurrentThread;
-                    this.Invoke(new Action(() => { if (loader == MainThread) method(obj, counter); }));
+                    this.Invoke(new Action(() => { if (loader == LoaderThread) method(obj, counter); }));
                 }
                 else
                 {
@@ -929,7 +929,7 @@ namespace TorviLin
                 {
                     _BindGridInbox method = new _BindGridInbox(BindGridInbox);
                     Thread loader = Thread.CurrentThread;
-                    this.Invoke(new Action(() => { if (loader == MainThread) method(obj, counter); }));
+                    this.Invoke(new Action(() => { if (loader == LoaderThread) method(obj, counter); }));
                 }
                 else
                 {
@@ -980,7 +980,7 @@ namespace TorviLin
                 {
                     _BindGridCalendar method = new _BindGridCalendar(BindGridCalendar);
                     Thread loader = Thread.CurrentThread;
-                    this.Invoke(new Action(() => { if (loader == MainThread) method(obj, counter); }));
+                    this.Invoke(new Action(() => { if (loader == LoaderThread) method(obj, counter); }));
                 }
                 else
                 {
@@ -1032,7 +1032,7 @@ namespace TorviLin
                 {
                     _BindGridTasks method = new _BindGridTasks(BindGridTasks);
                     Thread loader = Thread.CurrentThread;
-                    this.Invoke(new Action(() => { if (loader == MainThread) method(obj, counter); }));
+                    this.Invoke(new Action(() => { if (loader == LoaderThread) method(obj, counter); }));
                 }
                 else
                 {
@@ -1208,8 +1208,8 @@ namespace TorviLin
                 MessageBox.Show("Please select OST File First");
                 return;
             }
-            MainThread?.Abort();
-            MainThread?.Join();
+            LoaderThread?.Abort();
+            LoaderThread?.Join();
             Mypst?.Dispose();
             ConvertToEML lst = new ConvertToEML();
             lst.lstFolderInfo = lstFolderInfo;
@@ -1229,8 +1229,8 @@ namespace TorviLin
                 MessageBox.Show("Please select OST File First");
                 return;
             }
-            MainThread?.Abort();
-            MainThread?.Join();
+            LoaderThread?.Abort();
+            LoaderThread?.Join();
             Mypst?.Dispose();
             ConvertToEMLx lst = new ConvertToEMLx();
             lst.lstFolderInfo = lstFolderInfo;
@@ -1250,8 +1250,8 @@ namespace TorviLin
                 MessageBox.Show("Please select OST File First");
                 return;
             }
-            MainThread?.Abort();
-            MainThread?.Join();
+            LoaderThread?.Abort();
+            LoaderThread?.Join();
             Mypst?.Dispose();
             ConvertToMSG lst = new ConvertToMSG();
             lst.lstFolderInfo = lstFolderInfo;
@@ -1275,8 +1275,8 @@ namespace TorviLin
                 }
                 try
                 {
-                    MainThread.Abort();
-                    MainThread.Join();
+                    LoaderThread.Abort();
+                    LoaderThread.Join();
                     Mypst.Dispose();
                 }
                 catch
@@ -1304,8 +1304,8 @@ namespace TorviLin
                 MessageBox.Show("Please select OST File First");
                 return;
             }
-            MainThread?.Abort();
-            MainThread?.Join();
+            LoaderThread?.Abort();
+            LoaderThread?.Join();
             ExportVCards cls = new ExportVCards();
             cls.PSTFile = GPSTName;
             cls.ShowDialog();
@@ -1375,8 +1375,8 @@ namespace TorviLin
                     MessageBox.Show("Please select OST File First");
                     return;
                 }
-                MainThread?.Abort();
-                MainThread?.Join();
+                LoaderThread?.Abort();
+                LoaderThread?.Join();
                 Mypst?.Dispose();
                 ConvertToPST cls = new ConvertToPST();
                 FileInfo fi = new FileInfo(GPSTName);

@@ -21,7 +21,7 @@ namespace TorviLin.Tests
             return bellano;
         }
 
-        static void Loaded(Bellano bellano) => Ui.WaitFor(() => Ui.Get<Thread>(bellano, "MainThread")?.IsAlive == false);
+        static void Loaded(Bellano bellano) => Ui.WaitFor(() => Ui.Get<Thread>(bellano, "LoaderThread")?.IsAlive == false);
 
         static TreeNode Node(Bellano bellano, string text) =>
             All(Ui.Get<TreeView>(bellano, "treeViewLeftMenu").Nodes).First(n => n.Text == text);
