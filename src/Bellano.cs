@@ -513,10 +513,9 @@ namespace TorviLin
                 ArrayList arrFolders = new ArrayList();
                 foreach (string word in words)
                 {
-                    string strword = word;
-                    if (strword.Trim() != string.Empty)
+                    if (word.Trim() != string.Empty)
                     {
-                        string Name = strword.Substring(0, strword.LastIndexOf("("));
+                        string Name = word.Substring(0, word.LastIndexOf("("));
                         if (Name == pst.RootFolder.DisplayName)
                         {
                             continue;
@@ -581,19 +580,19 @@ namespace TorviLin
                     currentFolderInfo = Mypst.RootFolder;
 
                 int index = 0;
-                int Counter1 = 0;
-                int Counter2 = 0;
-                int Counter3 = 0;
+                int CalendarCounter = 0;
+                int TasksCounter = 0;
+                int InboxCounter = 0;
                 int FetchLimit = currentFolderInfo.ContentCount;
                 int SkipByIndex = 0;
                 BindGridTasks(null, 0);
                 bool IsSelectFirstRow = false;
                 while (SkipByIndex < FetchLimit)
                 {
-                    MessageInfoCollection index1 = currentFolderInfo.GetContents(SkipByIndex, 100);
+                    MessageInfoCollection messageInfoCollection = currentFolderInfo.GetContents(SkipByIndex, 100);
                     SkipByIndex += 100;
 
-                    foreach (MessageInfo messageInfo in index1)
+                    foreach (MessageInfo messageInfo in messageInfoCollection)
                     {
                         try
                         {
@@ -601,8 +600,8 @@ namespace TorviLin
                             {
                                 ContactsClass obj1 = new ContactsClass();
                                 index++;
-                                Aspose.Email.Outlook.MapiMessage mainMessage1 = Mypst.ExtractMessage(messageInfo);
-                                Aspose.Email.Outlook.MapiContact obj = (Aspose.Email.Outlook.MapiContact)mainMessage1.ToMapiMessageItem();
+                                MapiMessage mapiMessage = Mypst.ExtractMessage(messageInfo);
+                                MapiContact obj = (MapiContact)mapiMessage.ToMapiMessageItem();
 
                                 string Name = obj.NameInfo.DisplayName;
                                 string Company = obj.ProfessionalInfo.CompanyName;
@@ -729,8 +728,8 @@ namespace TorviLin
                                 obj1.BusinessFaxNo = BusinessFaxNo;
                                 obj1.MobilePhoneNo = MobilePhoneNo;
                                 obj1.HomeAddress = HomeAddress;
-                                Aspose.Email.Outlook.MailMessageInterpretor interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(mainMessage1.MessageClass);
-                                MailMessage mailMessage = interpretor.Interpret(mainMessage1);
+                                MailMessageInterpretor interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(mapiMessage.MessageClass);
+                                MailMessage mailMessage = interpretor.Interpret(mapiMessage);
                                 lstMail.Add(mailMessage);
                                 BindGridContacts(obj1, index);
 
@@ -742,8 +741,8 @@ namespace TorviLin
                             }
                             else if (currentFolderInfo.DisplayName.Equals("Calendar", StringComparison.OrdinalIgnoreCase))
                             {
-                                Counter1++;
-                                string Serial = Counter1.ToString();
+                                CalendarCounter++;
+                                string Serial = CalendarCounter.ToString();
                                 string SenderName = messageInfo.SenderRepresentativeName;
                                 string Subject = messageInfo.Subject;
                                 if (SenderName == null)
@@ -755,12 +754,12 @@ namespace TorviLin
                                 obj1.SenderName = SenderName;
                                 obj1.Serial = Serial;
                                 obj1.Subject = Subject;
-                                Aspose.Email.Outlook.MapiMessage mainMessage1 = Mypst.ExtractMessage(messageInfo);
+                                MapiMessage mapiMessage = Mypst.ExtractMessage(messageInfo);
 
-                                Aspose.Email.Outlook.MailMessageInterpretor interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(mainMessage1.MessageClass);
-                                MailMessage mailMessage = interpretor.Interpret(mainMessage1);
+                                MailMessageInterpretor interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(mapiMessage.MessageClass);
+                                MailMessage mailMessage = interpretor.Interpret(mapiMessage);
                                 lstMail.Add(mailMessage);
-                                BindGridCalendar(obj1, Counter1);
+                                BindGridCalendar(obj1, CalendarCounter);
 
                                 if (!IsSelectFirstRow)
                                 {
@@ -770,7 +769,7 @@ namespace TorviLin
                             }
                             else if (currentFolderInfo.DisplayName.Equals("Tasks", StringComparison.OrdinalIgnoreCase))
                             {
-                                Counter2++;
+                                TasksCounter++;
                                 string SenderName = messageInfo.SenderRepresentativeName;
                                 string EmailAddress = messageInfo.DisplayTo;
                                 string Subject = messageInfo.Subject;
@@ -785,14 +784,14 @@ namespace TorviLin
 
                                 TasksClass obj1 = new TasksClass();
                                 obj1.SenderName = SenderName;
-                                obj1.Serial = Counter2.ToString();
+                                obj1.Serial = TasksCounter.ToString();
                                 obj1.Subject = Subject;
-                                Aspose.Email.Outlook.MapiMessage mainMessage1 = Mypst.ExtractMessage(messageInfo);
+                                MapiMessage mapiMessage = Mypst.ExtractMessage(messageInfo);
 
-                                Aspose.Email.Outlook.MailMessageInterpretor interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(mainMessage1.MessageClass);
-                                MailMessage mailMessage = interpretor.Interpret(mainMessage1);
+                                MailMessageInterpretor interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(mapiMessage.MessageClass);
+                                MailMessage mailMessage = interpretor.Interpret(mapiMessage);
                                 lstMail.Add(mailMessage);
-                                BindGridTasks(obj1, Counter2);
+                                BindGridTasks(obj1, TasksCounter);
 
                                 if (!IsSelectFirstRow)
                                 {
@@ -802,20 +801,20 @@ namespace TorviLin
                             }
                             else
                             {
-                                Counter3++;
+                                InboxCounter++;
                                 string Subject = messageInfo.Subject;
                                 if (Subject == string.Empty)
                                     Subject = "Not Given";
 
                                 InBoxClass obj1 = new InBoxClass();
-                                obj1.Serial = Counter3.ToString();
+                                obj1.Serial = InboxCounter.ToString();
                                 obj1.Subject = Subject;
-                                Aspose.Email.Outlook.MapiMessage mainMessage1 = Mypst.ExtractMessage(messageInfo);
-                                Aspose.Email.Outlook.MailMessageInterpretor interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(mainMessage1.MessageClass);
-                                MailMessage mailMessage = interpretor.Interpret(mainMessage1);
+                                MapiMessage mapiMessage = Mypst.ExtractMessage(messageInfo);
+                                MailMessageInterpretor interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(mapiMessage.MessageClass);
+                                MailMessage mailMessage = interpretor.Interpret(mapiMessage);
 
                                 lstMail.Add(mailMessage);
-                                BindGridInbox(obj1, Counter3);
+                                BindGridInbox(obj1, InboxCounter);
 
                                 if (!IsSelectFirstRow)
                                 {
