@@ -694,18 +694,12 @@ namespace TorviLin
                                     Email = "Not Given";
                                 if (JobTitle == null || JobTitle.Trim() == string.Empty)
                                     JobTitle = "Not Given";
-                                if (Email == null || Email.Trim() == string.Empty)
-                                    Email = "Not Given";
                                 if (WebPageAddress == null || WebPageAddress.Trim() == string.Empty)
                                     WebPageAddress = "Not Given";
-                                if (BusinessAddress == null || BusinessAddress.Trim() == string.Empty)
-                                    BusinessAddress = "Not Given";
                                 if (BusinessAddress == null || BusinessAddress.Trim() == string.Empty)
                                     BusinessAddress = "Not Given";
                                 if (BusinessPhoneNo == null || BusinessPhoneNo.Trim() == string.Empty)
                                     BusinessPhoneNo = "Not Given";
-                                if (WebPageAddress == null || WebPageAddress.Trim() == string.Empty)
-                                    WebPageAddress = "Not Given";
                                 if (HomePhoneNo == null || HomePhoneNo.Trim() == string.Empty)
                                     HomePhoneNo = "Not Given";
                                 if (BusinessFaxNo == null || BusinessFaxNo.Trim() == string.Empty)
@@ -724,7 +718,6 @@ namespace TorviLin
                                 obj1.BusinessAddress = BusinessAddress;
                                 obj1.BusinessPhoneNo = BusinessPhoneNo;
                                 obj1.HomePhoneNo = HomePhoneNo;
-                                obj1.BusinessFaxNo = BusinessFaxNo;
                                 obj1.BusinessFaxNo = BusinessFaxNo;
                                 obj1.MobilePhoneNo = MobilePhoneNo;
                                 obj1.HomeAddress = HomeAddress;
