@@ -1203,11 +1203,11 @@ namespace TorviLin
             LoaderThread?.Abort();
             LoaderThread?.Join();
             Mypst?.Dispose();
-            ConvertToEML lst = new ConvertToEML();
-            lst.lstFolderInfo = lstFolderInfo;
-            lst.SelectedFolder = this.treeViewLeftMenu.SelectedNode.Text;
-            lst.PSTLocation = GPSTName;
-            lst.ShowDialog();
+            ConvertToEML cls = new ConvertToEML();
+            cls.lstFolderInfo = lstFolderInfo;
+            cls.SelectedFolder = this.treeViewLeftMenu.SelectedNode.Text;
+            cls.PSTLocation = GPSTName;
+            cls.ShowDialog();
         }
 
         #endregion
@@ -1224,11 +1224,11 @@ namespace TorviLin
             LoaderThread?.Abort();
             LoaderThread?.Join();
             Mypst?.Dispose();
-            ConvertToEMLx lst = new ConvertToEMLx();
-            lst.lstFolderInfo = lstFolderInfo;
-            lst.SelectedFolder = this.treeViewLeftMenu.SelectedNode.Text;
-            lst.PSTLocation = GPSTName;
-            lst.ShowDialog();
+            ConvertToEMLx cls = new ConvertToEMLx();
+            cls.lstFolderInfo = lstFolderInfo;
+            cls.SelectedFolder = this.treeViewLeftMenu.SelectedNode.Text;
+            cls.PSTLocation = GPSTName;
+            cls.ShowDialog();
         }
 
         #endregion
@@ -1245,11 +1245,11 @@ namespace TorviLin
             LoaderThread?.Abort();
             LoaderThread?.Join();
             Mypst?.Dispose();
-            ConvertToMSG lst = new ConvertToMSG();
-            lst.lstFolderInfo = lstFolderInfo;
-            lst.SelectedFolder = this.treeViewLeftMenu.SelectedNode.Text;
-            lst.PSTLocation = GPSTName;
-            lst.ShowDialog();
+            ConvertToMSG cls = new ConvertToMSG();
+            cls.lstFolderInfo = lstFolderInfo;
+            cls.SelectedFolder = this.treeViewLeftMenu.SelectedNode.Text;
+            cls.PSTLocation = GPSTName;
+            cls.ShowDialog();
         }
 
         #endregion
@@ -1274,11 +1274,11 @@ namespace TorviLin
                 catch
                 {
                 }
-                ConvertToMBox lst = new ConvertToMBox();
-                lst.lstFolderInfo = lstFolderInfo;
-                lst.SelectedFolder = this.treeViewLeftMenu.SelectedNode.Text;
-                lst.PSTLocation = GPSTName;
-                lst.ShowDialog();
+                ConvertToMBox cls = new ConvertToMBox();
+                cls.lstFolderInfo = lstFolderInfo;
+                cls.SelectedFolder = this.treeViewLeftMenu.SelectedNode.Text;
+                cls.PSTLocation = GPSTName;
+                cls.ShowDialog();
             }
             catch
             {
