@@ -765,7 +765,7 @@ namespace TorviLin
             }
         }
 
-        private void textBox2_TextChanged(object sender, EventArgs e)
+        private void lblTotalMessx_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -915,7 +915,7 @@ namespace TorviLin
             this.lblTotalMessx.Size = new System.Drawing.Size(372, 15);
             this.lblTotalMessx.TabIndex = 56;
             this.lblTotalMessx.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.lblTotalMessx.TextChanged += new System.EventHandler(this.textBox2_TextChanged);
+            this.lblTotalMessx.TextChanged += new System.EventHandler(this.lblTotalMessx_TextChanged);
             // 
             // lblWarning
             // 
