@@ -482,8 +482,7 @@ namespace TorviLin
                 try
                 {
                     BindGridTasks(null, -2);
-                    LoaderThread.Abort();
-                    LoaderThread.Join();
+                    StopLoader();
                     lstMail.Clear();
                 }
                 catch
@@ -494,6 +493,13 @@ namespace TorviLin
             catch
             {
             }
+        }
+
+        /// <summary>Stops the thread that loads the selected folder's items, and waits until it has ended.</summary>
+        private void StopLoader()
+        {
+            LoaderThread?.Abort();
+            LoaderThread?.Join();
         }
 
         private void ReadTreeViewItem()
@@ -830,6 +836,14 @@ namespace TorviLin
             }
         }
 
+        /// <summary>Runs the action on the UI thread, unless the thread that sends it is no longer the loader:
+        /// a stopped loader's last row must not land in the next folder's grid.</summary>
+        private void InvokeFromLoader(Action action)
+        {
+            Thread loader = Thread.CurrentThread;
+            this.Invoke(new Action(() => { if (loader == LoaderThread) action(); }));
+        }
+
         delegate void _DisplayMessageDetails(int Index);
         private void DisplayMessageDetails(int Index)
         {
@@ -838,8 +852,7 @@ namespace TorviLin
                 if (lblSubject.InvokeRequired)
                 {
                     _DisplayMessageDetails method = new _DisplayMessageDetails(DisplayMessageDetails);
-                    Thread loader = Thread.CurrentThread;
-                    this.Invoke(new Action(() => { if (loader == LoaderThread) method(Index); }));
+                    InvokeFromLoader(() => method(Index));
                 }
                 else
                 {
@@ -859,8 +872,7 @@ namespace TorviLin
                 if (dataGridView1.InvokeRequired)
                 {
                     _BindGridContacts method = new _BindGridContacts(BindGridContacts);
-                    Thread loader = Thread.CurrentThread;
-                    this.Invoke(new Action(() => { if (loader == LoaderThread) method(obj, counter); }));
+                    InvokeFromLoader(() => method(obj, counter));
                 }
                 else
                 {
@@ -920,8 +932,7 @@ namespace TorviLin
                 if (dataGridView1.InvokeRequired)
                 {
                     _BindGridInbox method = new _BindGridInbox(BindGridInbox);
-                    Thread loader = Thread.CurrentThread;
-                    this.Invoke(new Action(() => { if (loader == LoaderThread) method(obj, counter); }));
+                    InvokeFromLoader(() => method(obj, counter));
                 }
                 else
                 {
@@ -971,8 +982,7 @@ namespace TorviLin
                 if (dataGridView1.InvokeRequired)
                 {
                     _BindGridCalendar method = new _BindGridCalendar(BindGridCalendar);
-                    Thread loader = Thread.CurrentThread;
-                    this.Invoke(new Action(() => { if (loader == LoaderThread) method(obj, counter); }));
+                    InvokeFromLoader(() => method(obj, counter));
                 }
                 else
                 {
@@ -1023,8 +1033,7 @@ namespace TorviLin
                 if (dataGridView1.InvokeRequired)
                 {
                     _BindGridTasks method = new _BindGridTasks(BindGridTasks);
-                    Thread loader = Thread.CurrentThread;
-                    this.Invoke(new Action(() => { if (loader == LoaderThread) method(obj, counter); }));
+                    InvokeFromLoader(() => method(obj, counter));
                 }
                 else
                 {
@@ -1200,8 +1209,7 @@ namespace TorviLin
                 MessageBox.Show("Please select OST File First");
                 return;
             }
-            LoaderThread?.Abort();
-            LoaderThread?.Join();
+            StopLoader();
             Mypst?.Dispose();
             ConvertToEML cls = new ConvertToEML();
             cls.lstFolderInfo = lstFolderInfo;
@@ -1221,8 +1229,7 @@ namespace TorviLin
                 MessageBox.Show("Please select OST File First");
                 return;
             }
-            LoaderThread?.Abort();
-            LoaderThread?.Join();
+            StopLoader();
             Mypst?.Dispose();
             ConvertToEMLx cls = new ConvertToEMLx();
             cls.lstFolderInfo = lstFolderInfo;
@@ -1242,8 +1249,7 @@ namespace TorviLin
                 MessageBox.Show("Please select OST File First");
                 return;
             }
-            LoaderThread?.Abort();
-            LoaderThread?.Join();
+            StopLoader();
             Mypst?.Dispose();
             ConvertToMSG cls = new ConvertToMSG();
             cls.lstFolderInfo = lstFolderInfo;
@@ -1267,8 +1273,7 @@ namespace TorviLin
                 }
                 try
                 {
-                    LoaderThread.Abort();
-                    LoaderThread.Join();
+                    StopLoader();
                     Mypst.Dispose();
                 }
                 catch
@@ -1296,8 +1301,7 @@ namespace TorviLin
                 MessageBox.Show("Please select OST File First");
                 return;
             }
-            LoaderThread?.Abort();
-            LoaderThread?.Join();
+            StopLoader();
             ExportVCards cls = new ExportVCards();
             cls.PSTFile = GPSTName;
             cls.ShowDialog();
@@ -1367,8 +1371,7 @@ namespace TorviLin
                     MessageBox.Show("Please select OST File First");
                     return;
                 }
-                LoaderThread?.Abort();
-                LoaderThread?.Join();
+                StopLoader();
                 Mypst?.Dispose();
                 ConvertToPST cls = new ConvertToPST();
                 FileInfo fi = new FileInfo(GPSTName);
