@@ -131,11 +131,13 @@ namespace TorviLin
                 ExportFolder(folderInfo, Path.Combine(OutputLocation, ValidFileName(folderInfo.DisplayName)));
                 OST.Dispose();
                 ShowMessage(1, Text + " completed at desired location.");
-                MessageBox.Show(Text + " completed: " + TotalMess.ToString() + " messages processed.");
+                this.Invoke(new Action(() => MessageBox.Show(Text + " completed: " + TotalMess.ToString() + " messages processed.")));
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message);
+                // A failure is shown; the abort that closing the form sends is not, as the form is going.
+                if (!(ex is ThreadAbortException))
+                    this.Invoke(new Action(() => MessageBox.Show(ex.Message)));
                 if (OST != null)
                     OST.Dispose();
             }

@@ -66,8 +66,9 @@ namespace TorviLin
                     return;
                 }
                 // The conversion runs on a worker thread so the form keeps repainting. Every UI
-                // update from Save goes through ShowMessage or ShowMessagex, which marshal onto
-                // the UI thread. The button stays disabled while it runs, so one conversion writes the file.
+                // update from Save, message boxes included, is marshalled onto the UI thread: under
+                // Mono a box shown from the worker can corrupt memory while the form paints. The
+                // button stays disabled while it runs, so one conversion writes the file.
                 btnSave.Enabled = false;
                 TH = new Thread(Save);
 
@@ -145,7 +146,7 @@ namespace TorviLin
                    
                     OST.SaveAs(OutputLocation, FileFormat.Pst);
                     ShowMessage(1, String.Empty);
-                    MessageBox.Show("PST file succesfully created");
+                    this.Invoke(new Action(() => MessageBox.Show("PST file succesfully created")));
                 }
 
 
@@ -154,7 +155,7 @@ namespace TorviLin
             {
                 // A failure is shown; the abort that closing the form sends is not.
                 if (!(ex is ThreadAbortException))
-                    MessageBox.Show(ex.Message);
+                    this.Invoke(new Action(() => MessageBox.Show(ex.Message)));
             }
 
             
@@ -460,7 +461,7 @@ namespace TorviLin
                 Frompst.Dispose();
                 Topst.Dispose();
                 ShowMessagex(1, String.Empty);
-                MessageBox.Show("PST File Successfully saved.");
+                this.Invoke(new Action(() => MessageBox.Show("PST File Successfully saved.")));
                 BeginInvoke(new Action(Close));
 
             }
@@ -469,7 +470,7 @@ namespace TorviLin
                 // Every failure is shown, such as a locked file; the abort that closing the form
                 // sends is not.
                 if (!(ex is ThreadAbortException))
-                MessageBox.Show(ex.Message); 
+                this.Invoke(new Action(() => MessageBox.Show(ex.Message)));
 
                 if (Frompst != null)
                     Frompst.Dispose();
